@@ -2,7 +2,7 @@ using Autodesk.Revit.UI;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.Reflection;
-using static RFA2IFC.Config.ExportData;
+using RFA2IFC.Config.ExportData;
 
 namespace RFA2IFC.Config
 {

@@ -29,7 +29,7 @@ namespace RFA2IFC.Config
 
         public MappingConfig()
         {
-            string mappingConfigPath = Path.Combine(Common.CurrentDLLPath, @"Config\MappingConfig.json");
+            string mappingConfigPath = Path.Combine(Common.CurrentDLLPath, "Config", "MappingConfig.json");
             // Read before the try block, so a missing file throws out of the constructor instead
             // of showing the dialog.
             string MappingConfigData = File.ReadAllText(mappingConfigPath, Encoding.UTF8);

@@ -12,10 +12,8 @@ namespace RFA2IFC
             if (ele == null)
                 return string.Empty;
             iParams = ele.Parameters;
-            // With no parameters this returns whatever the previous call left, which is null on
-            // first use.
             if (iParams == null || iParams.Size == 0)
-                return paramStr;
+                return string.Empty;
             try
             {
                 // The string is rebuilt from scratch here, so a reused instance does not

@@ -27,6 +27,15 @@ namespace RFA2IFC.Tests
         }
 
         [Fact]
+        public void ElementWithoutParameters_AfterAnother_GivesEmpty()
+        {
+            ParametersExtracter extracter = new ParametersExtracter();
+            extracter.HandleParameters(ElementWith(7, new Parameter(new Definition("长度"), "100")));
+
+            Assert.Equal(string.Empty, extracter.HandleParameters(ElementWith(8)));
+        }
+
+        [Fact]
         public void NullElement_GivesEmpty()
         {
             Assert.Equal(string.Empty, new ParametersExtracter().HandleParameters(null));

@@ -1,5 +1,6 @@
 using Autodesk.Revit.UI;
 using RFA2IFC.Config;
+using System.Collections.Generic;
 
 namespace RFA2IFC
 {
@@ -13,8 +14,8 @@ namespace RFA2IFC
         /// </summary>
         public Result OnStartup(UIControlledApplication application)
         {
-            var tabConfigInfos = TabConfig.Instance.tabConfigInfos;
-            var mappingConfigInfos = MappingConfig.Instance.mappingConfigInfos;
+            List<TabConfigInfo> tabConfigInfos = TabConfig.Instance.tabConfigInfos;
+            List<MappingConfigInfo> mappingConfigInfos = MappingConfig.Instance.mappingConfigInfos;
             if (tabConfigInfos == null || mappingConfigInfos == null)
             {
                 return Result.Failed;

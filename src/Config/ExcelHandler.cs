@@ -14,12 +14,13 @@ namespace RFA2IFC.Config
         /// </summary>
         static public void writeExcel(int row, ExportDetailInfo result, string filepath)
         {
+            Application xlApp = null;
             try
             {
                 // The incoming row is advanced by one before writing, so a caller passing 1 writes
                 // to sheet row 2.
                 row++;
-                Application xlApp = new Application();
+                xlApp = new Application();
                 Workbook xlWorkBook = xlApp.Workbooks.Open(filepath, Missing.Value, false, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Type.Missing, Type.Missing);
                 Worksheet xlSheet = (Worksheet)xlWorkBook.Sheets[1];
 
@@ -60,9 +61,14 @@ namespace RFA2IFC.Config
             }
             catch (Exception ex)
             {
-                // Any failure, including a missing file or a bad row, is only shown in a dialog;
-                // the Excel process opened above is not quit on that path.
+                // Any failure, including a missing file or a bad row, is shown in a dialog, and the
+                // Excel instance opened above is then quit without a prompt.
                 TaskDialog.Show("写入-IFC导出详情-出现异常", ex.Message + ex.StackTrace);
+                if (xlApp != null)
+                {
+                    xlApp.DisplayAlerts = false;
+                    xlApp.Quit();
+                }
             }
         }
     }

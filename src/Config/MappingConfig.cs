@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using static RFA2IFC.Loader;
 
 namespace RFA2IFC.Config
 {
@@ -38,7 +37,7 @@ namespace RFA2IFC.Config
             {
                 this.mappingConfigInfos = JsonConvert.DeserializeObject<List<MappingConfigInfo>>(MappingConfigData);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // A malformed file leaves mappingConfigInfos null after this dialog.
                 TaskDialog.Show("未找到构件类别配置表", "检查配置");

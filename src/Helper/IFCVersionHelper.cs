@@ -11,7 +11,6 @@ namespace RFA2IFC.Helper
         /// </summary>
         public static IFCVersion GetValueOf_IFCVersion(string keyStr)
         {
-            string result = string.Empty;
             if (string.IsNullOrWhiteSpace(keyStr))
             {
                 return IFCVersion.Default;

@@ -6,8 +6,8 @@ namespace RFA2IFC.Helper
     {
         /// <summary>
         /// Maps a display text from the version list to the Revit export enum. Matching is exact
-        /// and ordinal by culture rules; null, blank or unknown text falls back to
-        /// IFCVersion.Default.
+        /// and culture-sensitive, with case ignored only for the GSA text; null, blank or unknown
+        /// text falls back to IFCVersion.Default.
         /// </summary>
         public static IFCVersion GetValueOf_IFCVersion(string keyStr)
         {

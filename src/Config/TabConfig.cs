@@ -23,10 +23,10 @@ namespace RFA2IFC.Config
         {
             // The path is resolved against the add-in assembly's folder, not the working
             // directory.
-            string rfa2IfcConfigPath = Path.Combine(Common.CurrentDLLPath, "Config", "TabConfig.json");
+            string tabConfigPath = Path.Combine(Common.CurrentDLLPath, "Config", "TabConfig.json");
             // This read is outside the try, so a missing or unreadable file throws out of the
             // constructor. Only a parse failure reaches the dialog below.
-            String input = File.ReadAllText(rfa2IfcConfigPath, Encoding.UTF8);
+            String input = File.ReadAllText(tabConfigPath, Encoding.UTF8);
             try
             {
                 tabConfigInfos = JsonConvert.DeserializeObject<List<TabConfigInfo>>(input);
